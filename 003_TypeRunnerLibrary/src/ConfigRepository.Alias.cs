@@ -7,20 +7,6 @@ namespace TypeRunner.Library
 	public partial class ConfigRepository
 	{
 		/// <summary>
-		/// Field initializer: aliases are read from disk once, when the repository is constructed.
-		/// </summary>
-		private Dictionary<string, AliasEntity > aliasCache=ConfigProcessor.LoadAliases();
-
-		/// <summary>
-		/// Alias cache
-		/// </summary>
-		public Dictionary<string  , AliasEntity > AliasCache
-		{
-			// Returns the live dictionary. SaveAliases writes whatever it holds at that moment.
-			get{return this.aliasCache;}
-		}
-
-		/// <summary>
 		/// Add alias
 		/// </summary>
 		/// <exception cref ="AliasAlreadyExistException">throw if add an exists alias.</exception>

@@ -9,7 +9,7 @@ namespace TypeRunner.Library
     /// <summary>
     /// Config respository class.
     /// </summary>
-    public class ConfigRepository
+    public partial class ConfigRepository
     {
         /// <summary>
         /// Single shared instance.

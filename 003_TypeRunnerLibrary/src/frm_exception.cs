@@ -21,16 +21,16 @@ namespace TypeRunner.Library
 
 		private void llbDetail_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			// Toggles on an exact height, so both numbers must follow any change to the form's
-			// collapsed size.
-			if(this.Height==109)
+			// Measured on the detail box, not on fixed heights, because the form is scaled to
+			// the system font: collapsed, the form ends where the box begins.
+			if(this.ClientSize.Height<=this.tbDetail.Top)
 			{
-				this.Height =308;
+				this.ClientSize=new System.Drawing.Size(this.ClientSize.Width, this.tbDetail.Bottom);
 				this.llbDetail.Text ="Hide detail";
 			}
 			else
 			{
-				this.Height=109;
+				this.ClientSize=new System.Drawing.Size(this.ClientSize.Width, this.tbDetail.Top);
 				this.llbDetail.Text="View detail";
 			}
 		}

@@ -1,0 +1,139 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TypeRunner.Tests
+{
+    /// <summary>
+    /// Runs a form the way Program does (Application.Run) on its own STA thread, and plays the
+    /// steps from a timer on that thread. A step that returns false is tried again at the next
+    /// tick; a step may open a modal dialog, and the next steps run inside its loop.
+    /// </summary>
+    internal static class Ui
+    {
+        public static void Run(Form form, params Func<bool>[] steps)
+        {
+            Exception error = null;
+            Thread thread = new Thread(delegate ()
+            {
+                int next = 0;
+                int running = 0;
+                DateTime end = DateTime.Now.AddSeconds(30);
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    if (error == null && DateTime.Now > end)
+                    {
+                        error = new TimeoutException("step " + next + " did not finish");
+                    }
+
+                    if (error != null || (next == steps.Length && running == 0))
+                    {
+                        // The newest form first, one a tick, so that a modal dialog's caller
+                        // returns before its owner closes.
+                        if (Application.OpenForms.Count != 0)
+                        {
+                            Application.OpenForms[Application.OpenForms.Count - 1].Close();
+                        }
+                        return;
+                    }
+
+                    if (next == steps.Length)
+                    {
+                        return;
+                    }
+
+                    int index = next++;
+                    running++;
+                    try
+                    {
+                        if (!steps[index]())
+                        {
+                            next = Math.Min(next, index);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                    running--;
+                };
+                timer.Start();
+                Application.Run(form);
+                timer.Stop();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+            {
+                throw new Exception("UI step failed", error);
+            }
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// The open form with this name, or null.
+        /// </summary>
+        public static Form Open(string name)
+        {
+            return Application.OpenForms[name];
+        }
+
+        /// <summary>
+        /// Calls a protected event raiser such as OnKeyPress, as the control does for its input.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// Types a line into the box and presses Enter.
+        /// </summary>
+        public static void Type(TextBox box, string line)
+        {
+            box.Text = line;
+            Raise(box, "OnKeyPress", new KeyPressEventArgs('\r'));
+        }
+    }
+
+    /// <summary>
+    /// A temporary working directory for one test; the program reads its files from there.
+    /// </summary>
+    internal sealed class WorkDir : IDisposable
+    {
+        private readonly string previous = Environment.CurrentDirectory;
+        public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "tr-" + Guid.NewGuid().ToString("N"));
+
+        public WorkDir()
+        {
+            Directory.CreateDirectory(Path);
+            Environment.CurrentDirectory = Path;
+        }
+
+        public string Write(string name, string text)
+        {
+            string file = System.IO.Path.Combine(Path, name);
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = previous;
+            Directory.Delete(Path, true);
+        }
+    }
+}
