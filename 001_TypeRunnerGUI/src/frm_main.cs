@@ -1,8 +1,12 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using TypeRunner.Library;
 using TypeRunner.Library.Entity;
+using TypeRunner.Library.Schema;
 
 namespace TypeRunner.GUI
 {
@@ -70,15 +74,85 @@ namespace TypeRunner.GUI
 
         private void tb_command_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (((int)e.KeyChar).ToString() == Constant.EnterKeyValue)
+            string keyValue = ((int)e.KeyChar).ToString();
+            HotKey hotKey = ConfigRepository.Instance.Setting.HotKey;
+            if (keyValue == (hotKey != null ? hotKey.Value : Constant.HotKeyValue))
+            {
+                // The hot key is not typed; it hides the window.
+                e.Handled = true;
+                this.WindowState = FormWindowState.Minimized;
+            }
+            else if (keyValue == Constant.EnterKeyValue)
             {
                 e.Handled = true;
                 string commandLine = tb_command.Text.Trim();
-                if (commandLine.Length != 0)
-                {
-                    tb_command.Text = string.Empty;
+                tb_command.Text = string.Empty;
+                RunCommand(commandLine);
+            }
+        }
+
+        /// <summary>
+        /// Run a built-in command, or hand any other line to the run engine.
+        /// </summary>
+        /// <param name="commandLine">Trimmed command line.</param>
+        private void RunCommand(string commandLine)
+        {
+            switch (commandLine)
+            {
+                case "":
+                    break;
+                case Constant.CommandExit:
+                    this.Close();
+                    break;
+                case Constant.CommandAbout:
+                    MessageBox.Show(this, Application.ProductName + " " + Application.ProductVersion, "About");
+                    break;
+                case Constant.CommandHelp:
+                    ShowHelp();
+                    break;
+                case Constant.CommandAliasManager:
+                    using (frm_aliasmanager frm = new frm_aliasmanager())
+                    {
+                        frm.ShowDialog(this);
+                    }
+                    break;
+                case Constant.CommandPluginManager:
+                    using (frm_pluginmanager frm = new frm_pluginmanager())
+                    {
+                        frm.ShowDialog(this);
+                    }
+                    break;
+                case Constant.CommandSetting:
+                    using (frm_setting frm = new frm_setting(tb_command))
+                    {
+                        frm.ShowDialog(this);
+                    }
+                    break;
+                default:
                     runEngine.Run(commandLine);
-                }
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Open the help file beside the program through the shell.
+        /// </summary>
+        private void ShowHelp()
+        {
+            string helpFile = Path.Combine(Path.GetDirectoryName(typeof(frm_main).Assembly.Location), Constant.HelpFileName);
+            if (!File.Exists(helpFile))
+            {
+                ExceptionHandler.Handle(ErrorCode.CannotFindHelpFile, new FileNotFoundException(ErrorCode.CannotFindHelpFile, helpFile));
+                return;
+            }
+
+            try
+            {
+                Process.Start(helpFile);
+            }
+            catch (Win32Exception ex)
+            {
+                ExceptionHandler.Handle(ErrorCode.ShellInvokeError, ex);
             }
         }
     }

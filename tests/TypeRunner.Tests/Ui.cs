@@ -24,10 +24,16 @@ namespace TypeRunner.Tests
                 int next = 0;
                 int running = 0;
                 DateTime end = DateTime.Now.AddSeconds(30);
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-                timer.Interval = 100;
-                timer.Tick += delegate
+                EventHandler tick = null;
+                tick = delegate (object sender, EventArgs e)
                 {
+                    // Each tick arms a new timer, because Mono does not fire a timer again while
+                    // its handler still runs (a step inside a modal dialog).
+                    ((System.Windows.Forms.Timer)sender).Dispose();
+                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+                    timer.Interval = 100;
+                    timer.Tick += tick;
+                    timer.Start();
                     if (error == null && DateTime.Now > end)
                     {
                         error = new TimeoutException("step " + next + " did not finish");
@@ -40,6 +46,10 @@ namespace TypeRunner.Tests
                         if (Application.OpenForms.Count != 0)
                         {
                             Application.OpenForms[Application.OpenForms.Count - 1].Close();
+                        }
+                        else
+                        {
+                            timer.Dispose();
                         }
                         return;
                     }
@@ -64,9 +74,11 @@ namespace TypeRunner.Tests
                     }
                     running--;
                 };
-                timer.Start();
+                System.Windows.Forms.Timer first = new System.Windows.Forms.Timer();
+                first.Interval = 100;
+                first.Tick += tick;
+                first.Start();
                 Application.Run(form);
-                timer.Stop();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -96,6 +108,14 @@ namespace TypeRunner.Tests
         public static void Raise(Control control, string method, EventArgs e)
         {
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// Reads a private field, for state that the program keeps to itself.
+        /// </summary>
+        public static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         /// <summary>
