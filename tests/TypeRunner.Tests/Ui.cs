@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -142,6 +143,20 @@ namespace TypeRunner.Tests
             Environment.CurrentDirectory = Path;
         }
 
+        /// <summary>
+        /// Copies the Plugin folder that the build put beside the program.
+        /// </summary>
+        public void CopyPlugins()
+        {
+            string from = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(WorkDir).Assembly.Location), "Plugin");
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string to = System.IO.Path.Combine(Path, "Plugin", file.Substring(from.Length + 1));
+                Directory.CreateDirectory(System.IO.Path.GetDirectoryName(to));
+                File.Copy(file, to);
+            }
+        }
+
         public string Write(string name, string text)
         {
             string file = System.IO.Path.Combine(Path, name);
@@ -154,6 +169,35 @@ namespace TypeRunner.Tests
         {
             Environment.CurrentDirectory = previous;
             Directory.Delete(Path, true);
+        }
+    }
+}
+
+namespace TypeRunner.Tests
+{
+    /// <summary>
+    /// Sends this process's native standard error (file descriptor 2) to a file while it lives.
+    /// </summary>
+    internal sealed class NativeStandardError : IDisposable
+    {
+        [DllImport("libc")] private static extern int dup(int fd);
+        [DllImport("libc")] private static extern int dup2(int fd, int fd2);
+        [DllImport("libc")] private static extern int open(string path, int flags, int mode);
+        [DllImport("libc")] private static extern int close(int fd);
+
+        private readonly int saved = dup(2);
+
+        public NativeStandardError(string path)
+        {
+            int fd = open(path, 0x241, 420); // O_WRONLY | O_CREAT | O_TRUNC, 0644
+            dup2(fd, 2);
+            close(fd);
+        }
+
+        public void Dispose()
+        {
+            dup2(saved, 2);
+            close(saved);
         }
     }
 }
