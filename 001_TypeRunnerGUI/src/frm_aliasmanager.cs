@@ -374,13 +374,14 @@ namespace TypeRunner.GUI
                 }
 
                 ConfigRepository.Instance.AddAliasInfo(newEntity);
-                ConfigProcessor.SaveAliases();
                 // After saving, both names match the new key, so the next rename is looked up
                 // under this name.
                 item.Name = tb_name.Text;
                 item.OriginalName = tb_name.Text;
             }
 
+            // Written even when no alias is selected, as after a delete, so the deletion is saved.
+            ConfigProcessor.SaveAliases();
             // The flag is cleared even when no alias is selected, so Save turns off and Close
             // stops asking.
             this.isNeedSave = false;
@@ -472,8 +473,7 @@ namespace TypeRunner.GUI
                         ConfigRepository.Instance.RemoveAliasInfo(key);
                     }
 
-                    // The deletion is written to storage only by a later SaveAlias; that call
-                    // finds no selected alias, so it saves nothing.
+                    // The deletion is written to storage by a later SaveAlias.
                     SetSaveFlag();
                     // Uses SelectedIndex here because the item was just read from it, and the
                     // confirmation dialog does not change the selection.

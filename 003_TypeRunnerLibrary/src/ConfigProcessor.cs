@@ -89,13 +89,15 @@ namespace TypeRunner.Library
 				try
 				{
 					Sch.Aliases aliases=(TypeRunner.Library.Schema.Aliases)XmlSerializeHelper.Deserialize (typeof(Sch.Aliases ),filename);
-					foreach(Sch.Alias alias in aliases.AliasInfos)
+					// An empty list is written as no elements and read back as null: alias.xml saved
+					// with no alias left, or an alias saved with no command.
+					foreach(Sch.Alias alias in aliases.AliasInfos ?? new Sch.Alias[0])
 					{
 						AliasEntity  ae=new AliasEntity ();
 						ae.Name=alias.Name;
 						ae.Description=alias.Description;
 						ae.Commands=new System.Collections.ObjectModel.Collection<string>();
-						foreach(string command in alias.CommandLine)
+						foreach(string command in alias.CommandLine ?? new string[0])
 						{
 							ae.Commands.Add(command);
 						}

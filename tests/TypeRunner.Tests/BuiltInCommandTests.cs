@@ -44,7 +44,7 @@ namespace TypeRunner.Tests
                     return true;
                 }, delegate
                 {
-                    Form about = FindByText("About");
+                    Form about = Ui.OpenByText("About");
                     if (about == null)
                     {
                         return false;
@@ -55,19 +55,6 @@ namespace TypeRunner.Tests
                     return true;
                 });
             }
-        }
-
-        private static Form FindByText(string text)
-        {
-            foreach (Form form in Application.OpenForms)
-            {
-                if (form.Text == text)
-                {
-                    return form;
-                }
-            }
-
-            return null;
         }
 
         [Fact]

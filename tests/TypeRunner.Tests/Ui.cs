@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -104,6 +105,36 @@ namespace TypeRunner.Tests
         }
 
         /// <summary>
+        /// The open form with this caption, such as a message box, or null.
+        /// </summary>
+        public static Form OpenByText(string text)
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.Text == text)
+                {
+                    return form;
+                }
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Presses a message box's button (Mono keeps them in its form's "buttons" field).
+        /// </summary>
+        public static void Answer(Form messageBox, string answer)
+        {
+            foreach (Button button in (Button[])Field(messageBox, "buttons"))
+            {
+                if (button != null && button.Text.Replace("&", "") == answer)
+                {
+                    button.PerformClick();
+                }
+            }
+        }
+
+        /// <summary>
         /// Calls a protected event raiser such as OnKeyPress, as the control does for its input.
         /// </summary>
         public static void Raise(Control control, string method, EventArgs e)
@@ -155,6 +186,16 @@ namespace TypeRunner.Tests
                 Directory.CreateDirectory(System.IO.Path.GetDirectoryName(to));
                 File.Copy(file, to);
             }
+        }
+
+        /// <summary>
+        /// Writes an executable shell script and returns its path.
+        /// </summary>
+        public string Script(string name, string body)
+        {
+            string file = Write(name, "#!/bin/sh\n" + body + "\n");
+            Process.Start("chmod", "+x \"" + file + "\"").WaitForExit();
+            return file;
         }
 
         public string Write(string name, string text)
