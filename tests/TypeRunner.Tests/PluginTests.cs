@@ -46,6 +46,33 @@ namespace TypeRunner.Tests
         }
 
         [Fact]
+        public void MalformedPluginConfigIsReportedAndTheOthersLoad()
+        {
+            using (WorkDir dir = new WorkDir())
+            {
+                dir.CopyPlugins();
+                dir.Write("Plugin/Bad/config.xml", "<Plugin><Info>");
+                frm_main main = new frm_main();
+                Ui.Run(main, delegate
+                {
+                    Form error = Ui.Open("frm_exception");
+                    if (error == null)
+                    {
+                        return false;
+                    }
+
+                    Assert.EndsWith("Bad" + Path.DirectorySeparatorChar + "config.xml fail.", Ui.Find<Label>(error, "lbErrorMessage").Text);
+                    error.Close();
+                    return true;
+                }, delegate
+                {
+                    Assert.Equal(new[] { "Plugins.dll" }, ConfigRepository.Instance.PluginCache.Keys);
+                    return true;
+                });
+            }
+        }
+
+        [Fact]
         public void DisposerFreesOnlyRunnersIdleForOverAMinute()
         {
             using (WorkDir dir = new WorkDir())
