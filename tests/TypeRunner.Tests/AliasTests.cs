@@ -98,33 +98,13 @@ namespace TypeRunner.Tests
 
                     Ui.Find<Button>(manager, "btn_deletealias").PerformClick();
                     return true;
-                }, delegate
-                {
-                    Form confirm = Ui.OpenByText("Confirm");
-                    if (confirm == null)
-                    {
-                        return false;
-                    }
-
-                    Ui.Answer(confirm, "Yes");
-                    return true;
-                }, delegate
+                }, Ui.Answer("Confirm", "Yes"), delegate
                 {
                     Assert.Empty(ConfigRepository.Instance.AliasCache);
                     // Close asks to save the deletion.
                     Ui.Find<Button>(manager, "btn_close").PerformClick();
                     return true;
-                }, delegate
-                {
-                    Form confirm = Ui.OpenByText("Confirm");
-                    if (confirm == null)
-                    {
-                        return false;
-                    }
-
-                    Ui.Answer(confirm, "Yes");
-                    return true;
-                }, delegate
+                }, Ui.Answer("Confirm", "Yes"), delegate
                 {
                     Assert.Null(Ui.Open("frm_aliasmanager"));
                     Assert.Empty(ConfigProcessor.LoadAliases());

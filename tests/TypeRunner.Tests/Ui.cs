@@ -83,8 +83,13 @@ namespace TypeRunner.Tests
                 Application.Run(form);
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            if (!thread.Join(60000))
+            {
+                throw new TimeoutException("the window did not close");
+            }
+
             if (error != null)
             {
                 throw new Exception("UI step failed", error);
@@ -121,17 +126,29 @@ namespace TypeRunner.Tests
         }
 
         /// <summary>
-        /// Presses a message box's button (Mono keeps them in its form's "buttons" field).
+        /// A step that waits for the message box with this caption and presses the answer (Mono
+        /// keeps its buttons in the form's "buttons" field).
         /// </summary>
-        public static void Answer(Form messageBox, string answer)
+        public static Func<bool> Answer(string caption, string answer)
         {
-            foreach (Button button in (Button[])Field(messageBox, "buttons"))
+            return delegate
             {
-                if (button != null && button.Text.Replace("&", "") == answer)
+                Form messageBox = OpenByText(caption);
+                if (messageBox == null)
                 {
-                    button.PerformClick();
+                    return false;
                 }
-            }
+
+                foreach (Button button in (Button[])Field(messageBox, "buttons"))
+                {
+                    if (button != null && button.Text.Replace("&", "") == answer)
+                    {
+                        button.PerformClick();
+                    }
+                }
+
+                return true;
+            };
         }
 
         /// <summary>
