@@ -18,11 +18,7 @@ namespace TypeRunner.Tests
                 string marker = Path.Combine(dir.Path, "ran");
                 dir.Script("v-" + DateTime.Now.Year + ".sh", "touch '" + marker + "'");
                 frm_main main = new frm_main();
-                Ui.Run(main, delegate
-                {
-                    Ui.Type(Ui.Find<TextBox>(main, "tb_command"), Path.Combine(dir.Path, "v-%yyyy.sh"));
-                    return true;
-                }, delegate
+                Ui.Run(main, Ui.Typing(main, Path.Combine(dir.Path, "v-%yyyy.sh")), delegate
                 {
                     return File.Exists(marker);
                 });
@@ -44,11 +40,7 @@ namespace TypeRunner.Tests
                 using (new NativeStandardError(drive))
                 {
                     frm_main main = new frm_main();
-                    Ui.Run(main, delegate
-                    {
-                        Ui.Type(Ui.Find<TextBox>(main, "tb_command"), "tray 7");
-                        return true;
-                    }, delegate
+                    Ui.Run(main, Ui.Typing(main, "tray 7"), delegate
                     {
                         return File.Exists(seen) && File.ReadAllText(seen) == "set CDAudio door open\n";
                     });
@@ -63,11 +55,7 @@ namespace TypeRunner.Tests
             {
                 frm_main main = new frm_main();
                 Form manager = null;
-                Ui.Run(main, delegate
-                {
-                    Ui.Type(Ui.Find<TextBox>(main, "tb_command"), "aliasmanager");
-                    return true;
-                }, delegate
+                Ui.Run(main, Ui.Typing(main, "aliasmanager"), delegate
                 {
                     manager = Ui.Open("frm_aliasmanager");
                     if (manager == null)

@@ -38,11 +38,7 @@ namespace TypeRunner.Tests
             using (new WorkDir())
             {
                 frm_main main = new frm_main();
-                Ui.Run(main, delegate
-                {
-                    Ui.Type(Ui.Find<TextBox>(main, "tb_command"), "about");
-                    return true;
-                }, delegate
+                Ui.Run(main, Ui.Typing(main, "about"), delegate
                 {
                     Form about = Ui.OpenByText("About");
                     if (about == null)
@@ -65,11 +61,7 @@ namespace TypeRunner.Tests
                 Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(typeof(frm_main).Assembly.Location), "Help.chm")));
                 frm_main main = new frm_main();
                 int ticks = 0;
-                Ui.Run(main, delegate
-                {
-                    Ui.Type(Ui.Find<TextBox>(main, "tb_command"), "help");
-                    return true;
-                }, delegate
+                Ui.Run(main, Ui.Typing(main, "help"), delegate
                 {
                     // Under Mono the shell cannot open a .chm; that failure is not shown.
                     Assert.Null(Ui.Open("frm_exception"));
@@ -88,11 +80,7 @@ namespace TypeRunner.Tests
                 using (new WorkDir())
                 {
                     frm_main main = new frm_main();
-                    Ui.Run(main, delegate
-                    {
-                        Ui.Type(Ui.Find<TextBox>(main, "tb_command"), "help");
-                        return true;
-                    }, delegate
+                    Ui.Run(main, Ui.Typing(main, "help"), delegate
                     {
                         Form error = Ui.Open("frm_exception");
                         if (error == null)
@@ -190,11 +178,7 @@ namespace TypeRunner.Tests
             using (WorkDir dir = new WorkDir())
             {
                 frm_main main = new frm_main();
-                Ui.Run(main, delegate
-                {
-                    Ui.Type(Ui.Find<TextBox>(main, "tb_command"), "setting");
-                    return true;
-                }, delegate
+                Ui.Run(main, Ui.Typing(main, "setting"), delegate
                 {
                     Form setting = Ui.Open("frm_setting");
                     if (setting == null)

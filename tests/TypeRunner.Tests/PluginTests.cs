@@ -106,11 +106,7 @@ namespace TypeRunner.Tests
             {
                 dir.CopyPlugins();
                 frm_main main = new frm_main();
-                Ui.Run(main, delegate
-                {
-                    Ui.Type(Ui.Find<TextBox>(main, "tb_command"), "pluginmanager");
-                    return true;
-                }, delegate
+                Ui.Run(main, Ui.Typing(main, "pluginmanager"), delegate
                 {
                     Form manager = Ui.Open("frm_pluginmanager");
                     if (manager == null)

@@ -168,6 +168,18 @@ namespace TypeRunner.Tests
         }
 
         /// <summary>
+        /// A step that types a line into the main window's command box and presses Enter.
+        /// </summary>
+        public static Func<bool> Typing(Form main, string line)
+        {
+            return delegate
+            {
+                Type(Find<TextBox>(main, "tb_command"), line);
+                return true;
+            };
+        }
+
+        /// <summary>
         /// Types a line into the box and presses Enter.
         /// </summary>
         public static void Type(TextBox box, string line)
