@@ -36,10 +36,10 @@ namespace TypeRunner.GUI
                 if (process.Id != current.Id)
                 {
                     // The path's forward slashes are turned into backslashes so it can be compared
-                    // with the Windows module path; the other process's id must differ from this
-                    // one.
+                    // with the other process's Windows module path: only a copy started from this
+                    // same file counts.
                     if (Assembly.GetExecutingAssembly().
-                        Location.Replace("/", "\\") == current.MainModule.FileName)
+                        Location.Replace("/", "\\") == process.MainModule.FileName)
                     {
                         return process;
                     }

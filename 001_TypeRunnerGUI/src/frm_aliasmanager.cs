@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using TypeRunner.GUI.Properties;
 using TypeRunner.Library;
 using TypeRunner.Library.Entity;
+using TypeRunner.Library.Exceptions;
 
 namespace TypeRunner.GUI
 {
@@ -73,12 +74,13 @@ namespace TypeRunner.GUI
         private void lb_aliaslist_SelectedIndexChanged(object sender, EventArgs e)
         {
             ListBoxItem item = lb_aliaslist.SelectedItem as ListBoxItem;
-            // A new alias that has not been saved yet is not in the cache, so selecting it leaves
-            // the fields as they are.
+            // Looked up by OriginalName, since Name follows the name box while it is edited. A new
+            // alias that has not been saved yet is not in the cache, so selecting it leaves the
+            // fields as they are.
             if (item != null
-                && ConfigRepository.Instance.AliasCache.ContainsKey(item.Name))
+                && ConfigRepository.Instance.AliasCache.ContainsKey(item.OriginalName))
             {
-                AliasEntity entity = ConfigRepository.Instance.AliasCache[item.Name];
+                AliasEntity entity = ConfigRepository.Instance.AliasCache[item.OriginalName];
                 tb_description.Text = entity.Description;
                 tb_name.Text = entity.Name;
                 lb_commandlist.BeginUpdate();
@@ -184,6 +186,14 @@ namespace TypeRunner.GUI
                 // back to its slot makes the ListBox redraw it with the new ToString text.
                 item.Name = tb_name.Text;
                 lb_aliaslist.Items[lb_aliaslist.SelectedIndex] = item;
+                // A sorted list may move the item to another slot; the selection follows it
+                // without loading the fields again.
+                if (lb_aliaslist.SelectedItem != item)
+                {
+                    lb_aliaslist.SelectedIndexChanged -= lb_aliaslist_SelectedIndexChanged;
+                    lb_aliaslist.SelectedItem = item;
+                    lb_aliaslist.SelectedIndexChanged += lb_aliaslist_SelectedIndexChanged;
+                }
             }
         }
 
@@ -221,10 +231,12 @@ namespace TypeRunner.GUI
         {
             ListBoxItem item = new ListBoxItem();
             item.Name = newAliasName;
-            item.OriginalName = newAliasName;
+            // Not saved yet, so it has no cache key: saving it must not replace an alias that
+            // already has the starting name.
+            item.OriginalName = string.Empty;
             int index = lb_aliaslist.Items.Add(item);
-            // Selecting the new item raises SelectedIndexChanged, but the new name is not in the
-            // cache yet, so the fields are cleared here instead.
+            // Selecting the new item raises SelectedIndexChanged, but it is not in the cache yet,
+            // so the fields are cleared here instead.
             lb_aliaslist.SelectedIndex = index;
             lb_commandlist.Items.Clear();
             tb_name.Text = newAliasName;
@@ -350,6 +362,14 @@ namespace TypeRunner.GUI
                 // rewritten Name while the user typed; the cache still holds the entry under its
                 // old key.
                 string key = item.OriginalName;
+                // A name that another alias holds already is refused before anything is removed.
+                if (this.tb_name.Text != key && ConfigRepository.Instance.AliasCache.ContainsKey(this.tb_name.Text))
+                {
+                    AliasAlreadyExistException exists = new AliasAlreadyExistException(string.Format(ErrorCode.AliasAlreadyExist, this.tb_name.Text));
+                    ExceptionHandler.Handle(exists.Message, exists);
+                    return;
+                }
+
                 if (ConfigRepository.Instance.AliasCache.ContainsKey(key))
                 {
                     // A rename is saved as remove plus add, so the entry stored under the old name
@@ -463,8 +483,11 @@ namespace TypeRunner.GUI
         {
             if (this.lb_aliaslist.SelectedItem != null)
             {
-                string key = ((ListBoxItem)this.lb_aliaslist.SelectedItem).Name;
-                DialogResult result = MessageBox.Show(string.Format("Confirm to delete alias '{0}'?", key), "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                ListBoxItem item = (ListBoxItem)this.lb_aliaslist.SelectedItem;
+                // The cache holds the alias under OriginalName, which a rename in the name box
+                // leaves as it is.
+                string key = item.OriginalName;
+                DialogResult result = MessageBox.Show(string.Format("Confirm to delete alias '{0}'?", item.Name), "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
                 {
                     if (ConfigRepository.Instance.AliasCache.ContainsKey(key))

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using TypeRunner.GUI;
 using TypeRunner.Library;
@@ -96,6 +97,73 @@ namespace TypeRunner.Tests
                 {
                     Assert.Null(Ui.Open("frm_aliasmanager"));
                     Assert.Empty(ConfigProcessor.LoadAliases());
+                    return true;
+                });
+            }
+        }
+
+        [Fact]
+        public void AliasManagerKeepsOtherAliasesWhenAddingRenamingAndDeleting()
+        {
+            using (WorkDir dir = new WorkDir())
+            {
+                dir.Write("alias.xml", "<Aliases><AliasInfos Name=\"Alias1\"><CommandLine>/bin/a</CommandLine></AliasInfos><AliasInfos Name=\"b\"><CommandLine>/bin/b</CommandLine></AliasInfos></Aliases>");
+                frm_main main = new frm_main();
+                Form manager = null;
+                ListBox aliases = null;
+                TextBox name = null;
+                Ui.Run(main, Ui.Typing(main, "aliasmanager"), delegate
+                {
+                    manager = Ui.Open("frm_aliasmanager");
+                    if (manager == null)
+                    {
+                        return false;
+                    }
+
+                    aliases = Ui.Find<ListBox>(manager, "lb_aliaslist");
+                    name = Ui.Find<TextBox>(manager, "tb_name");
+                    // A new alias, renamed so that the sorted list moves it, is saved beside the alias
+                    // that has its starting name.
+                    Ui.Find<Button>(manager, "btn_addalias").PerformClick();
+                    name.Text = "c";
+                    Ui.Find<TextBox>(manager, "tb_command").Text = "/bin/c";
+                    Ui.Find<Button>(manager, "btn_add").PerformClick();
+                    Ui.Find<Button>(manager, "btn_save").PerformClick();
+                    Assert.Equal(new[] { "/bin/a", "/bin/b", "/bin/c" }, new[] { "Alias1", "b", "c" }.Select(key => ConfigProcessor.LoadAliases()[key].Commands.Single()));
+
+                    // Selected again after an unsaved rename, an alias shows its own fields.
+                    aliases.SelectedIndex = aliases.FindStringExact("Alias1");
+                    name.Text = "A0";
+                    aliases.SelectedIndex = aliases.FindStringExact("b");
+                    aliases.SelectedIndex = aliases.FindStringExact("A0");
+                    Assert.Equal("Alias1", name.Text);
+                    Assert.Equal("/bin/a", Ui.Find<ListBox>(manager, "lb_commandlist").Items[0]);
+
+                    // Renamed and then deleted, the alias leaves the cache.
+                    name.Text = "z";
+                    Ui.Find<Button>(manager, "btn_deletealias").PerformClick();
+                    return true;
+                }, Ui.Answer("Confirm", "Yes"), delegate
+                {
+                    Assert.Equal(new[] { "b", "c" }, ConfigRepository.Instance.AliasCache.Keys.OrderBy(key => key));
+                    // Renamed onto another alias's name, it is refused and both stay.
+                    aliases.SelectedIndex = aliases.FindStringExact("b");
+                    name.Text = "c";
+                    Ui.Find<Button>(manager, "btn_save").PerformClick();
+                    return true;
+                }, delegate
+                {
+                    Form error = Ui.Open("frm_exception");
+                    if (error == null)
+                    {
+                        return false;
+                    }
+
+                    Assert.Equal("Alias with name [c] already exists.", Ui.Find<Label>(error, "lbErrorMessage").Text);
+                    error.Close();
+                    Assert.Equal("/bin/b", ConfigRepository.Instance.AliasCache["b"].Commands.Single());
+                    Assert.Equal("/bin/c", ConfigRepository.Instance.AliasCache["c"].Commands.Single());
+                    manager.Close();
                     return true;
                 });
             }
