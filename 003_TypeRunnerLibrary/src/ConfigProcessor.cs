@@ -137,7 +137,8 @@ namespace TypeRunner.Library
 					}
 					if (setting1.Font.IsItalic )
 					{
-						font=new System.Drawing.Font(font , System.Drawing.FontStyle.Italic );
+						// Added to the style so far, so a bold font stays bold.
+						font=new System.Drawing.Font(font , font.Style | System.Drawing.FontStyle.Italic );
 					}
                     // Font is assigned before the colours, so a colour failure below still leaves
                     // the font applied.

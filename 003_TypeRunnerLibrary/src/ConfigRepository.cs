@@ -124,8 +124,8 @@ namespace TypeRunner.Library
             ParamChecker.CheckNull("GetPluginNameByPluginCommand.pluginCommandName", pluginCommandName);
 
             string result = string.Empty;
-            // Every command adds an entry pointing to the same PluginEntity, so one plugin may be
-            // visited several times; the first match ends the scan.
+            // The cache holds one entry per plugin, keyed by assembly name; the first plugin that
+            // lists the command ends the scan.
             foreach (PluginEntity plugin in this.pluginCache.Values)
             {
                 if (plugin.Commands.ContainsKey(pluginCommandName))
@@ -197,16 +197,23 @@ namespace TypeRunner.Library
             ParamChecker.CheckNull("AddPluginInfo.pluginEntity", pluginEntity);
             foreach (PluginCommandInfoEntity pluginCommandInfo in pluginEntity.Commands.Values)
             {
-                try
+                // A command name that a cached plugin lists already throws
+                // PluginAlreadyExistException, and nothing is added.
+                if (this.IsPluginCommandExist(pluginCommandInfo.Name))
                 {
-                    // One cache entry per command name. A duplicate throws
-                    // PluginAlreadyExistException, and commands added before it stay in the cache.
-                    this.pluginCache.Add(pluginCommandInfo.Name, pluginEntity);
+                    throw new PluginAlreadyExistException(string.Format("Plugin with name [{0}] already exists.", pluginCommandInfo.Name));
                 }
-                catch (ArgumentException ex)
-                {
-                    throw new PluginAlreadyExistException(string.Format("Plugin with name [{0}] already exists.", pluginCommandInfo.Name), ex);
-                }
+            }
+
+            try
+            {
+                // Keyed by assembly name, as LoadPluginConfig keys it and
+                // GetPluginCommandInfoEntity reads it.
+                this.pluginCache.Add(pluginEntity.Info.AssemblyName, pluginEntity);
+            }
+            catch (ArgumentException ex)
+            {
+                throw new PluginAlreadyExistException(string.Format("Plugin with name [{0}] already exists.", pluginEntity.Info.AssemblyName), ex);
             }
         }
 

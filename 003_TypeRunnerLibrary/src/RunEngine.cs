@@ -2,6 +2,7 @@ namespace TypeRunner.Library
 {
     using System.ComponentModel;
     using System.Diagnostics;
+    using System.IO;
     using System;
     using System.Text.RegularExpressions;
     using System.Threading;
@@ -107,65 +108,74 @@ namespace TypeRunner.Library
         private void RunAliasCommand(object commandEntity)
         {
             CommandEntity command = commandEntity as CommandEntity;
-            if (command != null)
+            // Runs on a worker thread, where an uncaught exception would end the process; a line
+            // that fails, such as an empty one, goes to ExceptionHandler and ends the alias.
+            try
             {
-                AliasEntity aliasEntityy = ConfigRepository.Instance.GetAliasEntity(command.Name);
-
-                // Lines run in order on this thread; plugin lines finish first, shell lines are
-                // only started. A line naming another alias matches no case and is skipped.
-                foreach (string commandLine in aliasEntityy.Commands)
+                if (command != null)
                 {
-                    // Variables are expanded again for each line when it runs.
-                    string processedCommandLine = this.ProcessVariable(commandLine);
-                    CommandEntity childCommand = this.ParseCommand(processedCommandLine);
-                    switch (this.AnalyseCommandType(childCommand.Name))
+                    AliasEntity aliasEntityy = ConfigRepository.Instance.GetAliasEntity(command.Name);
+
+                    // Lines run in order on this thread; plugin lines finish first, shell lines are
+                    // only started. A line naming another alias matches no case and is skipped.
+                    foreach (string commandLine in aliasEntityy.Commands)
                     {
-                        case CommandType.Plugin:
-                            // A plugin line gets only the parameters written in it; slots are not
-                            // filled from the alias call.
-                            this.RunPluginCommand(childCommand);
-                            break;
+                        // Variables are expanded again for each line when it runs.
+                        string processedCommandLine = this.ProcessVariable(commandLine);
+                        CommandEntity childCommand = this.ParseCommand(processedCommandLine);
+                        switch (this.AnalyseCommandType(childCommand.Name))
+                        {
+                            case CommandType.Plugin:
+                                // A plugin line gets only the parameters written in it; slots are not
+                                // filled from the alias call.
+                                this.RunPluginCommand(childCommand);
+                                break;
 
-                        case CommandType.Shell:
-                            // Slots are counted by occurrence. With enough slots, parameter i
-                            // replaces {i}; with fewer, the last slot takes the rest. "edit {0}
-                            // {1}" with a b c gives "edit a b c ".
-                            string pattern = "{\\d+}";
-                            Regex regRrx = new Regex(pattern);
-                            MatchCollection matches = regRrx.Matches(processedCommandLine);
-                            string tempCmdLine = processedCommandLine;
+                            case CommandType.Shell:
+                                // Slots are counted by occurrence. With enough slots, parameter i
+                                // replaces {i}; with fewer, the last slot takes the rest. "edit {0}
+                                // {1}" with a b c gives "edit a b c ".
+                                string pattern = "{\\d+}";
+                                Regex regRrx = new Regex(pattern);
+                                MatchCollection matches = regRrx.Matches(processedCommandLine);
+                                string tempCmdLine = processedCommandLine;
 
-                            if (matches.Count != 0 && command.Parameters.Count != 0)
-                            {
-                                if (matches.Count >= command.Parameters.Count)
+                                if (matches.Count != 0 && command.Parameters.Count != 0)
                                 {
-                                    for (int i = 0; i < command.Parameters.Count; i++)
+                                    if (matches.Count >= command.Parameters.Count)
                                     {
-                                        tempCmdLine = tempCmdLine.Replace("{" + i + "}", command.Parameters[i]);
+                                        for (int i = 0; i < command.Parameters.Count; i++)
+                                        {
+                                            tempCmdLine = tempCmdLine.Replace("{" + i + "}", command.Parameters[i]);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        for (int i = 0; i < matches.Count - 1; i++)
+                                        {
+                                            tempCmdLine = tempCmdLine.Replace("{" + i + "}", command.Parameters[i]);
+                                        }
+
+                                        string tempParam = string.Empty;
+                                        int startIndex = matches.Count > 1 ? matches.Count - 1 : 0;
+                                        for (int i = startIndex; i < command.Parameters.Count; i++)
+                                        {
+                                            tempParam += command.Parameters[i] + " ";
+                                        }
+
+                                        tempCmdLine = tempCmdLine.Replace("{" + (matches.Count - 1).ToString() + "}", tempParam);
                                     }
                                 }
-                                else
-                                {
-                                    for (int i = 0; i < matches.Count - 1; i++)
-                                    {
-                                        tempCmdLine = tempCmdLine.Replace("{" + i + "}", command.Parameters[i]);
-                                    }
 
-                                    string tempParam = string.Empty;
-                                    int startIndex = matches.Count > 1 ? matches.Count - 1 : 0;
-                                    for (int i = startIndex; i < command.Parameters.Count; i++)
-                                    {
-                                        tempParam += command.Parameters[i] + " ";
-                                    }
-
-                                    tempCmdLine = tempCmdLine.Replace("{" + (matches.Count - 1).ToString() + "}", tempParam);
-                                }
-                            }
-
-                            this.RunShellCommand(tempCmdLine);
-                            break;
+                                this.RunShellCommand(tempCmdLine);
+                                break;
+                        }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                ExceptionHandler.Handle("Invoke shell command fail.", ex);
             }
         }
 
@@ -177,15 +187,27 @@ namespace TypeRunner.Library
         {
             string shellCommandLine = commandLine as string;
             ProcessStartInfo info = new ProcessStartInfo();
-            // The whole line, arguments included, becomes FileName for the shell; nothing goes
-            // into Arguments.
             info.UseShellExecute = true;
             info.FileName = shellCommandLine;
+            // A line that names no existing file or folder as a whole is a program followed by
+            // its arguments, split at the first space.
+            int space = shellCommandLine.IndexOf(' ');
+            if (space > 0 && !File.Exists(shellCommandLine) && !Directory.Exists(shellCommandLine))
+            {
+                info.FileName = shellCommandLine.Substring(0, space);
+                info.Arguments = shellCommandLine.Substring(space + 1);
+            }
+
+            // Runs on a worker thread, where an uncaught exception would end the process, so
+            // every failure goes to ExceptionHandler.
             try
             {
-                Process.Start(info);
+                // The started process runs on by itself; its handle is not kept.
+                using (Process.Start(info))
+                {
+                }
             }
-            catch (Win32Exception ex)
+            catch (Exception ex)
             {
                 ExceptionHandler.Handle("Invoke shell command fail.", ex);
             }

@@ -12,16 +12,40 @@ namespace TypeRunner.Tests
     public class AliasTests
     {
         [Fact]
-        public void ShellLineWithAVariableStartsTheExecutableItNames()
+        public void ShellLineWithAVariableStartsTheExecutableItNamesWithItsArguments()
         {
             using (WorkDir dir = new WorkDir())
             {
                 string marker = Path.Combine(dir.Path, "ran");
-                dir.Script("v-" + DateTime.Now.Year + ".sh", "touch '" + marker + "'");
+                dir.Script("v-" + DateTime.Now.Year + ".sh", "echo \"$1\" > '" + marker + "'");
+                dir.Script("with space.sh", "touch '" + marker + "2'");
                 frm_main main = new frm_main();
-                Ui.Run(main, Ui.Typing(main, Path.Combine(dir.Path, "v-%yyyy.sh")), delegate
+                Ui.Run(main, Ui.Typing(main, Path.Combine(dir.Path, "v-%yyyy.sh") + " one"), Ui.Typing(main, Path.Combine(dir.Path, "with space.sh")), delegate
                 {
-                    return File.Exists(marker);
+                    return File.Exists(marker) && File.ReadAllText(marker) == "one\n" && File.Exists(marker + "2");
+                });
+            }
+        }
+
+        [Fact]
+        public void AliasWithAnEmptyLineReportsItAndTheProgramGoesOn()
+        {
+            using (WorkDir dir = new WorkDir())
+            {
+                dir.Write("alias.xml", "<Aliases><AliasInfos Name=\"blank\"><CommandLine></CommandLine></AliasInfos></Aliases>");
+                frm_main main = new frm_main();
+                Ui.Run(main, Ui.Typing(main, "blank"), delegate
+                {
+                    // Shown by the worker thread that ran the line, so it is closed on that thread.
+                    Form error = Ui.Open("frm_exception");
+                    if (error == null)
+                    {
+                        return false;
+                    }
+
+                    Assert.Equal("Invoke shell command fail.", Ui.Find<Label>(error, "lbErrorMessage").Text);
+                    error.Invoke(new MethodInvoker(error.Close));
+                    return true;
                 });
             }
         }

@@ -14,7 +14,7 @@ namespace TypeRunner.Tests
             using (WorkDir dir = new WorkDir())
             {
                 dir.Write("alias.xml", "<Aliases><AliasInfos Name=\"greet\" Description=\"d\"><CommandLine>echo {0}</CommandLine></AliasInfos></Aliases>");
-                dir.Write("setting.xml", "<Setting xmlns=\"http://tempuri.org/Setting.xsd\"><BackColor><R>10</R><G>20</G><B>30</B></BackColor><ForeColor><R>200</R><G>210</G><B>220</B></ForeColor><Font><Name>DejaVu Sans</Name><Size>14</Size><IsBold>true</IsBold><IsItalic>false</IsItalic></Font><HotKey><Name>~</Name><Value>126</Value></HotKey></Setting>");
+                dir.Write("setting.xml", "<Setting xmlns=\"http://tempuri.org/Setting.xsd\"><BackColor><R>10</R><G>20</G><B>30</B></BackColor><ForeColor><R>200</R><G>210</G><B>220</B></ForeColor><Font><Name>DejaVu Sans</Name><Size>14</Size><IsBold>true</IsBold><IsItalic>true</IsItalic></Font><HotKey><Name>~</Name><Value>126</Value></HotKey></Setting>");
                 dir.Write("Plugin/Mine/config.xml", "<Plugin><Info><AssemblyName>Mine.dll</AssemblyName><Author>a</Author></Info><Command><Name>mine</Name><Category>c</Category><ClassName>Mine.Runner</ClassName></Command></Plugin>");
                 frm_main main = new frm_main();
                 Ui.Run(main, delegate
@@ -25,6 +25,7 @@ namespace TypeRunner.Tests
                     Assert.Equal("126", ConfigRepository.Instance.Setting.HotKey.Value);
                     Assert.Equal(14f, box.Font.Size);
                     Assert.True(box.Font.Bold);
+                    Assert.True(box.Font.Italic);
                     Assert.Equal(Color.FromArgb(200, 210, 220), box.ForeColor);
                     Assert.Equal(Color.FromArgb(10, 20, 30), box.BackColor);
                     return true;

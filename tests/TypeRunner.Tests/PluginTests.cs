@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using TypeRunner.GUI;
 using TypeRunner.Library;
 using TypeRunner.Library.Entity;
+using TypeRunner.Library.Exceptions;
 using Xunit;
 
 namespace TypeRunner.Tests
@@ -96,6 +98,20 @@ namespace TypeRunner.Tests
 
                 Assert.Null(idle.Instance);
                 Assert.NotNull(recent.Instance);
+            }
+        }
+
+        [Fact]
+        public void AddedPluginIsFoundByItsCommandsAndNotAddedTwice()
+        {
+            using (WorkDir dir = new WorkDir())
+            {
+                dir.CopyPlugins();
+                PluginEntity plugins = ConfigProcessor.LoadPluginConfig()["Plugins.dll"];
+                ConfigRepository.Instance.PluginCache = new Dictionary<string, PluginEntity>();
+                ConfigRepository.Instance.AddPluginInfo(plugins);
+                Assert.NotNull(ConfigRepository.Instance.GetPluginCommandInfoEntity("cdtray").Instance);
+                Assert.Throws<PluginAlreadyExistException>(delegate { ConfigRepository.Instance.AddPluginInfo(plugins); });
             }
         }
 
