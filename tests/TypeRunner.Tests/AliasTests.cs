@@ -34,19 +34,8 @@ namespace TypeRunner.Tests
             {
                 dir.Write("alias.xml", "<Aliases><AliasInfos Name=\"blank\"><CommandLine></CommandLine></AliasInfos></Aliases>");
                 frm_main main = new frm_main();
-                Ui.Run(main, Ui.Typing(main, "blank"), delegate
-                {
-                    // Shown by the worker thread that ran the line, so it is closed on that thread.
-                    Form error = Ui.Open("frm_exception");
-                    if (error == null)
-                    {
-                        return false;
-                    }
-
-                    Assert.Equal("Invoke shell command fail.", Ui.Find<Label>(error, "lbErrorMessage").Text);
-                    error.Invoke(new MethodInvoker(error.Close));
-                    return true;
-                });
+                // Shown by the worker thread that ran the line.
+                Ui.Run(main, Ui.Typing(main, "blank"), Ui.Error("Invoke shell command fail."));
             }
         }
 
@@ -175,16 +164,8 @@ namespace TypeRunner.Tests
                     name.Text = "c";
                     Ui.Find<Button>(manager, "btn_save").PerformClick();
                     return true;
-                }, delegate
+                }, Ui.Error("Alias with name [c] already exists."), delegate
                 {
-                    Form error = Ui.Open("frm_exception");
-                    if (error == null)
-                    {
-                        return false;
-                    }
-
-                    Assert.Equal("Alias with name [c] already exists.", Ui.Find<Label>(error, "lbErrorMessage").Text);
-                    error.Close();
                     Assert.Equal("/bin/b", ConfigRepository.Instance.AliasCache["b"].Commands.Single());
                     Assert.Equal("/bin/c", ConfigRepository.Instance.AliasCache["c"].Commands.Single());
                     manager.Close();

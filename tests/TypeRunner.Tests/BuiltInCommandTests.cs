@@ -80,18 +80,7 @@ namespace TypeRunner.Tests
                 using (new WorkDir())
                 {
                     frm_main main = new frm_main();
-                    Ui.Run(main, Ui.Typing(main, "help"), delegate
-                    {
-                        Form error = Ui.Open("frm_exception");
-                        if (error == null)
-                        {
-                            return false;
-                        }
-
-                        Assert.Equal("Can not find help file.", Ui.Find<Label>(error, "lbErrorMessage").Text);
-                        error.Close();
-                        return true;
-                    });
+                    Ui.Run(main, Ui.Typing(main, "help"), Ui.Error("Can not find help file."));
                 }
             }
             finally

@@ -152,6 +152,26 @@ namespace TypeRunner.Tests
         }
 
         /// <summary>
+        /// A step that waits for the error dialog, checks its message and closes it on the thread
+        /// that shows it.
+        /// </summary>
+        public static Func<bool> Error(string message)
+        {
+            return delegate
+            {
+                Form error = Open("frm_exception");
+                if (error == null)
+                {
+                    return false;
+                }
+
+                Assert.Equal(message, Find<Label>(error, "lbErrorMessage").Text);
+                error.Invoke(new MethodInvoker(error.Close));
+                return true;
+            };
+        }
+
+        /// <summary>
         /// Calls a protected event raiser such as OnKeyPress, as the control does for its input.
         /// </summary>
         public static void Raise(Control control, string method, EventArgs e)
