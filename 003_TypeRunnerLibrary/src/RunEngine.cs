@@ -1,6 +1,5 @@
 namespace TypeRunner.Library
 {
-    using System.ComponentModel;
     using System.Diagnostics;
     using System.IO;
     using System;
