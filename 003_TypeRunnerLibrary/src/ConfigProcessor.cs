@@ -21,7 +21,7 @@ namespace TypeRunner.Library
 			#region
 			// Built from the current working directory, so a different start folder finds
 			// different files.
-			string searchFolder=System.Environment.CurrentDirectory+"\\"+"Plugin";
+			string searchFolder=System.Environment.CurrentDirectory+"\\"+Constant.PluginDirectoryName;
 
 			if (!Directory.Exists (searchFolder))
 			{
@@ -30,7 +30,7 @@ namespace TypeRunner.Library
 				Directory.CreateDirectory (searchFolder);
 			}
 
-			string [] files=Directory.GetFiles(searchFolder, "config.xml" , SearchOption.AllDirectories); 
+			string [] files=Directory.GetFiles(searchFolder, Constant.PluginConfigFileName , SearchOption.AllDirectories); 
 
 			Dictionary<string, PluginEntity > _pluginCache=new Dictionary<string, PluginEntity>();
 			foreach(string filename in files)  
@@ -68,7 +68,7 @@ namespace TypeRunner.Library
 				}
 				catch(Exception e)
 				{
-					ExceptionHandler.Handle (String.Format ("Load plugin config {0} fail." , filename), e);
+					ExceptionHandler.Handle (String.Format (ErrorCode.PluginConfigLoadError , filename), e);
 				}
 			}
 			return _pluginCache;
@@ -81,7 +81,7 @@ namespace TypeRunner.Library
 		public static System.Collections.Generic.Dictionary<string  , AliasEntity > LoadAliases()
 		{
 			#region
-			string filename=System.Environment.CurrentDirectory+"\\"+"alias.xml";
+			string filename=System.Environment.CurrentDirectory+"\\"+Constant.AliasConfigFileName;
 			Dictionary<string, AliasEntity > aliasCache=new Dictionary<string, AliasEntity >();
 			// A missing alias.xml gives an empty cache with no error shown.
 			if (File.Exists (filename))
@@ -108,7 +108,7 @@ namespace TypeRunner.Library
 				}
 				catch(Exception e)
 				{
-					ExceptionHandler.Handle ("Load alias config fail." , e);
+					ExceptionHandler.Handle (ErrorCode.AliasConfigLoadError , e);
 				}
 			}
 			return aliasCache;
@@ -120,7 +120,7 @@ namespace TypeRunner.Library
 		{
 			#region
 			/*find setting file*/
-			string filename=System.Environment.CurrentDirectory+"\\"+"setting.xml";
+			string filename=System.Environment.CurrentDirectory+"\\"+Constant.SettingFileName;
 			// Returned as is when setting.xml is missing or fails: Font and HotKey null, colours
 			// Color.Empty.
 			SettingEntity  setting=new SettingEntity (); 
@@ -151,7 +151,7 @@ namespace TypeRunner.Library
 				}
 				catch (Exception e)
 				{
-					ExceptionHandler .Handle ("Load setting file fail." ,e );
+					ExceptionHandler .Handle (ErrorCode.LoadSettingFileError ,e );
 				}
 			}
 			return setting;
@@ -183,11 +183,11 @@ namespace TypeRunner.Library
 					aliases.AliasInfos [i]=newAlias;
 					i++;
 				}
-				XmlSerializeHelper .Serialize (aliases , "alias.xml" );
+				XmlSerializeHelper .Serialize (aliases , Constant.AliasConfigFileName );
 			}
 			catch(Exception e)
 			{
-				ExceptionHandler.Handle ("Save alias fail." , e);
+				ExceptionHandler.Handle (ErrorCode.SaveAliasError , e);
 			}
 		}
 
@@ -220,11 +220,11 @@ namespace TypeRunner.Library
 
 				setting.HotKey=TypeRunner.Library.ConfigRepository .Instance .Setting .HotKey ;
 
-				XmlSerializeHelper .Serialize (setting ,"setting.xml" );
+				XmlSerializeHelper .Serialize (setting ,Constant.SettingFileName );
 			}
 			catch(Exception e)
 			{
-				ExceptionHandler .Handle ("Save setting fail." ,e);
+				ExceptionHandler .Handle (ErrorCode.SaveSettingError ,e);
 			}
 		}
 	}

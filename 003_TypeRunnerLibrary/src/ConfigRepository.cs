@@ -168,7 +168,7 @@ namespace TypeRunner.Library
             }
 
             // Reached only when no plugin lists the command name.
-            throw new PluginNotExistException(string.Format("Plugin with name [{0}] is not exist.", pluginCommandName));
+            throw new PluginNotExistException(string.Format(ErrorCode.PluginNotExist, pluginCommandName));
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace TypeRunner.Library
                 return this.aliasCache[aliasName];
             }
 
-            throw new AliasNotExistException(string.Format("Alias with name [{0}] is not exist.", aliasName));
+            throw new AliasNotExistException(string.Format(ErrorCode.AliasNotExist, aliasName));
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace TypeRunner.Library
                 // PluginAlreadyExistException, and nothing is added.
                 if (this.IsPluginCommandExist(pluginCommandInfo.Name))
                 {
-                    throw new PluginAlreadyExistException(string.Format("Plugin with name [{0}] already exists.", pluginCommandInfo.Name));
+                    throw new PluginAlreadyExistException(string.Format(ErrorCode.PluginAlreadyExist, pluginCommandInfo.Name));
                 }
             }
 
@@ -213,7 +213,7 @@ namespace TypeRunner.Library
             }
             catch (ArgumentException ex)
             {
-                throw new PluginAlreadyExistException(string.Format("Plugin with name [{0}] already exists.", pluginEntity.Info.AssemblyName), ex);
+                throw new PluginAlreadyExistException(string.Format(ErrorCode.PluginAlreadyExist, pluginEntity.Info.AssemblyName), ex);
             }
         }
 
@@ -238,7 +238,7 @@ namespace TypeRunner.Library
             }
             catch (ArgumentException ex)
             {
-                throw new AliasAlreadyExistException(string.Format("Alias with name [{0}] already exists.", aliasEntity.Name), ex);
+                throw new AliasAlreadyExistException(string.Format(ErrorCode.AliasAlreadyExist, aliasEntity.Name), ex);
             }
         }
 

@@ -57,7 +57,7 @@ namespace TypeRunner.Library
                         TimeSpan span = DateTime.Now - info.LastRunTime;
                         // Instances idle over 60 seconds are freed. With a 60-second tick, an
                         // instance can live up to about 120 seconds after its last run.
-                        if (span.TotalSeconds > 60)
+                        if (span.TotalSeconds > Constant.PluginLifeCycle)
                         {
                             info.Instance.Dispose();
                             // Null marks the instance as freed, so later ticks skip it.

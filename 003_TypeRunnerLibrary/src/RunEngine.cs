@@ -24,7 +24,7 @@ namespace TypeRunner.Library
             // rest to Parameters. "open -v a  b" gives Name "open", Attributes [-v], Parameters
             // [a, b].
             CommandEntity command = new CommandEntity();
-            string[] commandParameters = commandLine.Split(' ');
+            string[] commandParameters = commandLine.Split(Constant.CommandSpliter);
             int commandParametersCount = commandParameters.Length;
             int i;
             command.Name = commandParameters[0];
@@ -37,7 +37,7 @@ namespace TypeRunner.Library
                         continue;
                     }
 
-                    if ('-' == commandParameters[i][0])
+                    if (Constant.AttributeMark == commandParameters[i][0])
                     {
                         command.Attributes.Add(commandParameters[i]);
                     }
@@ -96,7 +96,7 @@ namespace TypeRunner.Library
             catch (Exception ex)
             {
                 // Plugin error.
-                ExceptionHandler.Handle("Invoke plugin method fail.", ex);
+                ExceptionHandler.Handle(ErrorCode.PluginInvokeError, ex);
             }
         }
 
@@ -174,7 +174,7 @@ namespace TypeRunner.Library
             }
             catch (Exception ex)
             {
-                ExceptionHandler.Handle("Invoke shell command fail.", ex);
+                ExceptionHandler.Handle(ErrorCode.ShellInvokeError, ex);
             }
         }
 
@@ -208,7 +208,7 @@ namespace TypeRunner.Library
             }
             catch (Exception ex)
             {
-                ExceptionHandler.Handle("Invoke shell command fail.", ex);
+                ExceptionHandler.Handle(ErrorCode.ShellInvokeError, ex);
             }
         }
 
@@ -221,13 +221,13 @@ namespace TypeRunner.Library
         {
             // %yyyy must go before %yy, or the two-digit year followed by "yy" would remain. Case
             // matters: %MM is month, %mm minute; %hh is 12-hour.
-            commandLine = commandLine.Replace("%yyyy", System.DateTime.Now.ToString("yyyy"));
-            commandLine = commandLine.Replace("%yy", System.DateTime.Now.ToString("yy"));
-            commandLine = commandLine.Replace("%MM", System.DateTime.Now.ToString("MM"));
-            commandLine = commandLine.Replace("%dd", System.DateTime.Now.ToString("dd"));
-            commandLine = commandLine.Replace("%hh", System.DateTime.Now.ToString("hh"));
-            commandLine = commandLine.Replace("%mm", System.DateTime.Now.ToString("mm"));
-            commandLine = commandLine.Replace("%ss", System.DateTime.Now.ToString("ss"));
+            commandLine = commandLine.Replace(Constant.VarYear4bit, System.DateTime.Now.ToString("yyyy"));
+            commandLine = commandLine.Replace(Constant.VarYear, System.DateTime.Now.ToString("yy"));
+            commandLine = commandLine.Replace(Constant.VarMonth, System.DateTime.Now.ToString("MM"));
+            commandLine = commandLine.Replace(Constant.VarDay, System.DateTime.Now.ToString("dd"));
+            commandLine = commandLine.Replace(Constant.VarHour, System.DateTime.Now.ToString("hh"));
+            commandLine = commandLine.Replace(Constant.VarMinute, System.DateTime.Now.ToString("mm"));
+            commandLine = commandLine.Replace(Constant.VarSecond, System.DateTime.Now.ToString("ss"));
 
             return commandLine;
         }
