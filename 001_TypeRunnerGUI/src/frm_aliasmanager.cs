@@ -440,38 +440,38 @@ namespace TypeRunner.GUI
         {
             // Each entry shows the placeholder right-aligned in six characters, then its meaning;
             // the Tag holds the text to insert.
-            ToolStripMenuItem item = new ToolStripMenuItem(string.Format("{0,6}  {1}", "%yyyy", "Four bit year"));
-            item.Tag = "%yyyy";
+            ToolStripMenuItem item = new ToolStripMenuItem(string.Format(Constant.VarMenuItemPattern, Constant.VarYear4bit, "Four bit year"));
+            item.Tag = Constant.VarYear4bit;
             item.Click += new EventHandler(varItem_Click);
             ms_variables.Items.Add(item);
 
-            item = new ToolStripMenuItem(string.Format("{0,6}  {1}", "%yy", "Two bit year"));
-            item.Tag = "%yy";
+            item = new ToolStripMenuItem(string.Format(Constant.VarMenuItemPattern, Constant.VarYear, "Two bit year"));
+            item.Tag = Constant.VarYear;
             item.Click += new EventHandler(varItem_Click);
             ms_variables.Items.Add(item);
 
-            item = new ToolStripMenuItem(string.Format("{0,6}  {1}", "%MM", "Two bit month"));
-            item.Tag = "%MM";
+            item = new ToolStripMenuItem(string.Format(Constant.VarMenuItemPattern, Constant.VarMonth, "Two bit month"));
+            item.Tag = Constant.VarMonth;
             item.Click += new EventHandler(varItem_Click);
             ms_variables.Items.Add(item);
 
-            item = new ToolStripMenuItem(string.Format("{0,6}  {1}", "%dd", "Two bit day"));
-            item.Tag = "%dd";
+            item = new ToolStripMenuItem(string.Format(Constant.VarMenuItemPattern, Constant.VarDay, "Two bit day"));
+            item.Tag = Constant.VarDay;
             item.Click += new EventHandler(varItem_Click);
             ms_variables.Items.Add(item);
 
-            item = new ToolStripMenuItem(string.Format("{0,6}  {1}", "%hh", "Two bit hour"));
-            item.Tag = "%hh";
+            item = new ToolStripMenuItem(string.Format(Constant.VarMenuItemPattern, Constant.VarHour, "Two bit hour"));
+            item.Tag = Constant.VarHour;
             item.Click += new EventHandler(varItem_Click);
             ms_variables.Items.Add(item);
 
-            item = new ToolStripMenuItem(string.Format("{0,6}  {1}", "%mm", "Two bit minute"));
-            item.Tag = "%mm";
+            item = new ToolStripMenuItem(string.Format(Constant.VarMenuItemPattern, Constant.VarMinute, "Two bit minute"));
+            item.Tag = Constant.VarMinute;
             item.Click += new EventHandler(varItem_Click);
             ms_variables.Items.Add(item);
 
-            item = new ToolStripMenuItem(string.Format("{0,6}  {1}", "%ss", "Two bit second"));
-            item.Tag = "%ss";
+            item = new ToolStripMenuItem(string.Format(Constant.VarMenuItemPattern, Constant.VarSecond, "Two bit second"));
+            item.Tag = Constant.VarSecond;
             item.Click += new EventHandler(varItem_Click);
             ms_variables.Items.Add(item);
         }
