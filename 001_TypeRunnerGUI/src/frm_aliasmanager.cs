@@ -389,7 +389,7 @@ namespace TypeRunner.GUI
                     // Non-string or empty entries in the list are left out of the saved commands.
                     if (!string.IsNullOrEmpty(cmd))
                     {
-                        newEntity.Commands.Add(obj as string);
+                        newEntity.Commands.Add(cmd);
                     }
                 }
 

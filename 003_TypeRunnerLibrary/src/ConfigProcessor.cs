@@ -32,7 +32,7 @@ namespace TypeRunner.Library
 
 			string [] files=Directory.GetFiles(searchFolder, Constant.PluginConfigFileName , SearchOption.AllDirectories); 
 
-			Dictionary<string, PluginEntity > _pluginCache=new Dictionary<string, PluginEntity>();
+			Dictionary<string, PluginEntity > pluginCache=new Dictionary<string, PluginEntity>();
 			foreach(string filename in files)  
 			{  
 				try
@@ -64,14 +64,14 @@ namespace TypeRunner.Library
 
 					// A second plugin with the same assembly name throws and is reported. Which
 					// one wins depends on the order GetFiles returns.
-					_pluginCache.Add(pe.Info.AssemblyName , pe);
+					pluginCache.Add(pe.Info.AssemblyName , pe);
 				}
 				catch(Exception e)
 				{
 					ExceptionHandler.Handle (String.Format (ErrorCode.PluginConfigLoadError , filename), e);
 				}
 			}
-			return _pluginCache;
+			return pluginCache;
 			#endregion
 		}
 
@@ -129,13 +129,13 @@ namespace TypeRunner.Library
 				try
 				{
 					/* load setting */
-					Sch.Setting setting1=(TypeRunner.Library.Schema.Setting )XmlSerializeHelper.Deserialize (typeof(Sch.Setting ),filename);
-					System.Drawing.Font font=new System.Drawing.Font (setting1.Font.Name , setting1.Font.Size );
-					if (setting1.Font.IsBold)
+					Sch.Setting savedSetting=(TypeRunner.Library.Schema.Setting )XmlSerializeHelper.Deserialize (typeof(Sch.Setting ),filename);
+					System.Drawing.Font font=new System.Drawing.Font (savedSetting.Font.Name , savedSetting.Font.Size );
+					if (savedSetting.Font.IsBold)
 					{
 						font=new System.Drawing.Font(font , System.Drawing.FontStyle.Bold);
 					}
-					if (setting1.Font.IsItalic )
+					if (savedSetting.Font.IsItalic )
 					{
 						// Added to the style so far, so a bold font stays bold.
 						font=new System.Drawing.Font(font , font.Style | System.Drawing.FontStyle.Italic );
@@ -145,9 +145,9 @@ namespace TypeRunner.Library
                     setting.Font = font;
                     // Alpha is not stored, so colours always load opaque. A component outside
                     // 0–255 makes FromArgb throw.
-                    setting.ForeColor = System.Drawing.Color.FromArgb(setting1.ForeColor.R, setting1.ForeColor.G, setting1.ForeColor.B);
-                    setting.BackColor = System.Drawing.Color.FromArgb(setting1.BackColor.R, setting1.BackColor.G, setting1.BackColor.B);
-                    setting.HotKey = setting1.HotKey;
+                    setting.ForeColor = System.Drawing.Color.FromArgb(savedSetting.ForeColor.R, savedSetting.ForeColor.G, savedSetting.ForeColor.B);
+                    setting.BackColor = System.Drawing.Color.FromArgb(savedSetting.BackColor.R, savedSetting.BackColor.G, savedSetting.BackColor.B);
+                    setting.HotKey = savedSetting.HotKey;
 				}
 				catch (Exception e)
 				{

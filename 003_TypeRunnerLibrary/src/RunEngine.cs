@@ -90,7 +90,7 @@ namespace TypeRunner.Library
 
                     // Stamped before Run, so it updates even when the plugin throws.
                     pluginCommandEntity.LastRunTime = DateTime.Now;
-                    pluginCommandEntity.Instance.Run((CommandEntity)commandEntity);
+                    pluginCommandEntity.Instance.Run(command);
                 }
             }
             catch (Exception ex)
@@ -113,11 +113,11 @@ namespace TypeRunner.Library
             {
                 if (command != null)
                 {
-                    AliasEntity aliasEntityy = ConfigRepository.Instance.GetAliasEntity(command.Name);
+                    AliasEntity aliasEntity = ConfigRepository.Instance.GetAliasEntity(command.Name);
 
                     // Lines run in order on this thread; plugin lines finish first, shell lines are
                     // only started. A line naming another alias matches no case and is skipped.
-                    foreach (string commandLine in aliasEntityy.Commands)
+                    foreach (string commandLine in aliasEntity.Commands)
                     {
                         // Variables are expanded again for each line when it runs.
                         string processedCommandLine = this.ProcessVariable(commandLine);
@@ -135,8 +135,8 @@ namespace TypeRunner.Library
                                 // replaces {i}; with fewer, the last slot takes the rest. "edit {0}
                                 // {1}" with a b c gives "edit a b c ".
                                 string pattern = "{\\d+}";
-                                Regex regRrx = new Regex(pattern);
-                                MatchCollection matches = regRrx.Matches(processedCommandLine);
+                                Regex regex = new Regex(pattern);
+                                MatchCollection matches = regex.Matches(processedCommandLine);
                                 string tempCmdLine = processedCommandLine;
 
                                 if (matches.Count != 0 && command.Parameters.Count != 0)
