@@ -16,7 +16,7 @@ namespace TypeRunner.Library
 		/// Scans every subfolder of Plugin for config.xml. A file that fails is reported and
 		/// skipped while the others still load. Result is keyed by assembly name.
 		/// </summary>
-		public static System.Collections.Generic.Dictionary<string , TypeRunner.Library.Entity.PluginEntity> LoadPluginConfig()
+		public static Dictionary<string , PluginEntity> LoadPluginConfig()
 		{
 			#region
 			// Built from the current working directory, so a different start folder finds
@@ -78,7 +78,7 @@ namespace TypeRunner.Library
 		/// <summary>
 		/// 加载Alias
 		/// </summary>
-		public static System.Collections.Generic.Dictionary<string  , AliasEntity > LoadAliases()
+		public static Dictionary<string  , AliasEntity > LoadAliases()
 		{
 			#region
 			string filename=System.Environment.CurrentDirectory+"\\"+Constant.AliasConfigFileName;
@@ -88,7 +88,7 @@ namespace TypeRunner.Library
 			{
 				try
 				{
-					Sch.Aliases aliases=(TypeRunner.Library.Schema.Aliases)XmlSerializeHelper.Deserialize (typeof(Sch.Aliases ),filename);
+					Sch.Aliases aliases=(Sch.Aliases)XmlSerializeHelper.Deserialize (typeof(Sch.Aliases ),filename);
 					// An empty list is written as no elements and read back as null: alias.xml saved
 					// with no alias left, or an alias saved with no command.
 					foreach(Sch.Alias alias in aliases.AliasInfos ?? new Sch.Alias[0])
@@ -129,7 +129,7 @@ namespace TypeRunner.Library
 				try
 				{
 					/* load setting */
-					Sch.Setting savedSetting=(TypeRunner.Library.Schema.Setting )XmlSerializeHelper.Deserialize (typeof(Sch.Setting ),filename);
+					Sch.Setting savedSetting=(Sch.Setting )XmlSerializeHelper.Deserialize (typeof(Sch.Setting ),filename);
 					System.Drawing.Font font=new System.Drawing.Font (savedSetting.Font.Name , savedSetting.Font.Size );
 					if (savedSetting.Font.IsBold)
 					{
@@ -165,14 +165,14 @@ namespace TypeRunner.Library
 		{
 			try
 			{
-				Sch.Aliases aliases=new TypeRunner.Library.Schema.Aliases ();
+				Sch.Aliases aliases=new Sch.Aliases ();
 				// Array sized to the cache count. i tracks the slot because dictionary values have
 				// no index.
-				aliases.AliasInfos=new TypeRunner.Library.Schema.Alias [ConfigRepository .Instance .AliasCache.Count ];
+				aliases.AliasInfos=new Sch.Alias [ConfigRepository .Instance .AliasCache.Count ];
 				int i=0;
 				foreach(AliasEntity alias in ConfigRepository .Instance .AliasCache.Values)
 				{
-					TypeRunner.Library.Schema.Alias newAlias=new TypeRunner.Library.Schema.Alias ();
+					Sch.Alias newAlias=new Sch.Alias ();
 					newAlias.CommandLine=new string [alias .Commands .Count ];
 					for(int j=0;j<alias.Commands .Count ;j++)
 					{
@@ -199,26 +199,26 @@ namespace TypeRunner.Library
 		{
 			try
 			{
-				Sch.Setting setting=new TypeRunner.Library.Schema.Setting ();
-				setting.BackColor=new TypeRunner.Library.Schema.CustomColor ();
+				Sch.Setting setting=new Sch.Setting ();
+				setting.BackColor=new Sch.CustomColor ();
 				// Only R, G and B are written, matching the load, which ignores alpha.
-				setting.BackColor.R=TypeRunner.Library.ConfigRepository .Instance .Setting .BackColor .R ;
-				setting.BackColor .G=TypeRunner.Library.ConfigRepository .Instance .Setting .BackColor .G ;
-				setting.BackColor .B=TypeRunner.Library.ConfigRepository .Instance .Setting .BackColor .B ;
+				setting.BackColor.R=ConfigRepository .Instance .Setting .BackColor .R ;
+				setting.BackColor .G=ConfigRepository .Instance .Setting .BackColor .G ;
+				setting.BackColor .B=ConfigRepository .Instance .Setting .BackColor .B ;
 
-				setting.ForeColor =new TypeRunner.Library.Schema.CustomColor ();
-				setting.ForeColor .R=TypeRunner.Library.ConfigRepository .Instance .Setting .ForeColor .R ;
-				setting.ForeColor .G=TypeRunner.Library.ConfigRepository .Instance .Setting .ForeColor .G ;
-				setting.ForeColor .B=TypeRunner.Library.ConfigRepository .Instance .Setting .ForeColor .B ;
+				setting.ForeColor =new Sch.CustomColor ();
+				setting.ForeColor .R=ConfigRepository .Instance .Setting .ForeColor .R ;
+				setting.ForeColor .G=ConfigRepository .Instance .Setting .ForeColor .G ;
+				setting.ForeColor .B=ConfigRepository .Instance .Setting .ForeColor .B ;
 
 
-				setting.Font=new TypeRunner.Library.Schema.CustomFont ();
-				setting.Font .Name=TypeRunner.Library.ConfigRepository .Instance .Setting .Font .Name ;
-				setting.Font .Size=TypeRunner.Library.ConfigRepository .Instance .Setting .Font .Size ;
-				setting.Font .IsBold=TypeRunner.Library.ConfigRepository .Instance .Setting .Font .Bold ;
-				setting.Font .IsItalic =TypeRunner.Library.ConfigRepository .Instance .Setting .Font .Italic ;
+				setting.Font=new Sch.CustomFont ();
+				setting.Font .Name=ConfigRepository .Instance .Setting .Font .Name ;
+				setting.Font .Size=ConfigRepository .Instance .Setting .Font .Size ;
+				setting.Font .IsBold=ConfigRepository .Instance .Setting .Font .Bold ;
+				setting.Font .IsItalic =ConfigRepository .Instance .Setting .Font .Italic ;
 
-				setting.HotKey=TypeRunner.Library.ConfigRepository .Instance .Setting .HotKey ;
+				setting.HotKey=ConfigRepository .Instance .Setting .HotKey ;
 
 				XmlSerializeHelper .Serialize (setting ,Constant.SettingFileName );
 			}
